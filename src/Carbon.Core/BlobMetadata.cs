@@ -10,31 +10,31 @@ namespace Carbon.Storage
 
         public string this[string name]
         {
-            get { return items[name]; }
+            get { return items.GetValueOrDefault(name); }
             set { items[name] = value;  }
         }
 
         public string ContentType
         {
-            get { return items["Content-Type"]; }
+            get { return items.GetValueOrDefault("Content-Type"); }
             set { items["Content-Type"] = value;  }
         }
 
         public string ContentMD5
         {
-            get { return items["Content-MD5"]; }
+            get { return items.GetValueOrDefault("Content-MD5"); }
             set { items["Content-MD5"] = value; }
         }
 
         public string CacheControl
         {
-            get { return items["Cache-Control"]; }
+            get { return items.GetValueOrDefault("Cache-Control"); }
             set { items["Cache-Control"] = value; }
         }
 
         public string ContentDisposition
         {
-            get { return items["Content-Disposition"]; }
+            get { return items.GetValueOrDefault("Content-Disposition"); }
             set { items["Content-Disposition"] = value; }
         }
         

@@ -43,6 +43,13 @@ namespace Carbon.Storage.Tests
             Assert.Equal("inline", metadata["Content-Disposition"]);
             metadata["Content-Type"] = "image/png";
             Assert.Equal("image/png", metadata.ContentType);
+
+            var unset = new BlobMetadata();
+            Assert.Null(unset.ContentType);
+            Assert.Null(unset.ContentMD5);
+            Assert.Null(unset.CacheControl);
+            Assert.Null(unset.ContentDisposition);
+            Assert.Null(unset["Content-Type"]);
         }
 
         [Fact]
